@@ -38,7 +38,7 @@ namespace Androidx.Media2.Exoplayer.External.Source.Hls.Playlist
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='androidx.media2.exoplayer.external.source.hls.playlist']/class[@name='DefaultHlsPlaylistParserFactory']/constructor[@name='DefaultHlsPlaylistParserFactory' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public DefaultHlsPlaylistParserFactory () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe DefaultHlsPlaylistParserFactory () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// If a handle is already set, a Java peer already exists for this wrapper, so no
 			// second Java object is created.
@@ -58,7 +58,7 @@ namespace Androidx.Media2.Exoplayer.External.Source.Hls.Playlist
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='androidx.media2.exoplayer.external.source.hls.playlist']/class[@name='DefaultHlsPlaylistParserFactory']/method[@name='createPlaylistParser' and count(parameter)=0]"
 		[Register ("createPlaylistParser", "()Landroidx/media2/exoplayer/external/upstream/ParsingLoadable$Parser;", "")]
-		public Androidx.Media2.Exoplayer.External.Upstream.ParsingLoadable.IParser? CreatePlaylistParser ()
+		public unsafe Androidx.Media2.Exoplayer.External.Upstream.ParsingLoadable.IParser? CreatePlaylistParser ()
 		{
 			// The id is the Java method name followed by its JNI signature. It must match the Java
 			// method exactly, or the lookup fails at run time.

@@ -67,7 +67,7 @@ namespace Androidx.Media2.Exoplayer.External.Source.Hls.Playlist
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='androidx.media2.exoplayer.external.source.hls.playlist']/class[@name='FilteringHlsPlaylistParserFactory']/method[@name='createPlaylistParser' and count(parameter)=0]"
 		[Register ("createPlaylistParser", "()Landroidx/media2/exoplayer/external/upstream/ParsingLoadable$Parser;", "")]
-		public Androidx.Media2.Exoplayer.External.Upstream.ParsingLoadable.IParser? CreatePlaylistParser ()
+		public unsafe Androidx.Media2.Exoplayer.External.Upstream.ParsingLoadable.IParser? CreatePlaylistParser ()
 		{
 			const string __id = "createPlaylistParser.()Landroidx/media2/exoplayer/external/upstream/ParsingLoadable$Parser;";
 			// The key must match the Java name and signature exactly. This zero-argument overload

@@ -5,6 +5,25 @@ using Android.Runtime;
 namespace Androidx.Media2.Exoplayer.External.Source.Hls.Playlist {
 	public partial class HlsMediaPlaylist {
 		/// <summary>
+		/// Java annotation interface androidx.media2.exoplayer.external.source.hls.playlist.HlsMediaPlaylist.PlaylistType;
+		/// its values are the PLAYLIST_TYPE_ constants.
+		/// </summary>
+		[global::Android.Runtime.Register ("androidx/media2/exoplayer/external/source/hls/playlist/HlsMediaPlaylist$PlaylistType", "", "Androidx.Media2.Exoplayer.External.Source.Hls.Playlist.HlsMediaPlaylist/IPlaylistTypeInvoker")]
+		public interface IPlaylistType : global::Android.Runtime.IJavaObject {
+			[global::Android.Runtime.Register ("annotationType", "()Ljava/lang/Class;", "GetAnnotationTypeHandler:Androidx.Media2.Exoplayer.External.Source.Hls.Playlist.HlsMediaPlaylist/IPlaylistTypeInvoker, Media2Exoplayer")]
+			global::Java.Lang.Class AnnotationType ();
+
+			[global::Android.Runtime.Register ("equals", "(Ljava/lang/Object;)Z", "GetEquals_Ljava_lang_Object_Handler:Androidx.Media2.Exoplayer.External.Source.Hls.Playlist.HlsMediaPlaylist/IPlaylistTypeInvoker, Media2Exoplayer")]
+			bool Equals (global::Java.Lang.Object obj);
+
+			[global::Android.Runtime.Register ("hashCode", "()I", "GetGetHashCodeHandler:Androidx.Media2.Exoplayer.External.Source.Hls.Playlist.HlsMediaPlaylist/IPlaylistTypeInvoker, Media2Exoplayer")]
+			int GetHashCode ();
+
+			[global::Android.Runtime.Register ("toString", "()Ljava/lang/String;", "GetToStringHandler:Androidx.Media2.Exoplayer.External.Source.Hls.Playlist.HlsMediaPlaylist/IPlaylistTypeInvoker, Media2Exoplayer")]
+			string ToString ();
+		}
+
+		/// <summary>
 		/// Java interface androidx.media2.exoplayer.external.source.hls.playlist.HlsMediaPlaylist.PlaylistType.
 		/// </summary>
 		/// <java-name>
