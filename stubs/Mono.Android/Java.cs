@@ -89,7 +89,8 @@ namespace Java.Lang
 				type = type.Assembly.GetType (reg.Connector!.Replace ('/', '+'), true)!;
 			} else {
 				for (var c = JavaVM.ClassOf (JavaVM.Deref (handle)!); c != null; c = c.Super) {
-					var t = JavaVM.ManagedTypes (c.Name).FirstOrDefault (m => !m.IsAbstract && !m.IsInterface && type.IsAssignableFrom (m));
+					var t = c.ManagedPeer != null && type.IsAssignableFrom (c.ManagedPeer) ? c.ManagedPeer
+						: JavaVM.ManagedTypes (c.Name).FirstOrDefault (m => !m.IsAbstract && !m.IsInterface && type.IsAssignableFrom (m));
 					if (t != null) {
 						type = t;
 						break;

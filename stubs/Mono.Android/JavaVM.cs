@@ -193,6 +193,8 @@ namespace StandIn
 					c = new JClass { Name = name, Super = FindClass ("java/lang/Object") };
 				} else if (managed_types!.TryGetValue (name, out var mts) && mts.Any (m => m.IsInterface) || name == "java/util/List" || name == "java/lang/Comparable") {
 					c = new JClass { Name = name, IsInterface = true };
+				} else if (mts != null && mts.FirstOrDefault (m => m.GetCustomAttribute<RegisterAttribute> (false)!.DoNotGenerateAcw != true) is Type managed) {
+					return ClassForManaged (managed);
 				} else {
 					throw Throw (new NoClassDefFoundError (name.Replace ('/', '.')));
 				}
