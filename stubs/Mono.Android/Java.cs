@@ -97,7 +97,7 @@ namespace Java.Lang
 					}
 				}
 			}
-			return (IJavaObject) Activator.CreateInstance (type, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new object [] { handle, transfer }, null)!;
+			return (IJavaObject) Activator.CreateInstance (type, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DoNotWrapExceptions, null, new object [] { handle, transfer }, null)!;
 		}
 	}
 

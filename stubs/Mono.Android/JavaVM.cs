@@ -65,7 +65,7 @@ namespace StandIn
 	public class JList : JObject {
 		public readonly List<object?> Items = new List<object?> ();
 		public JList () {}
-		public JList (IEnumerable<object?> items) { Items.AddRange (items); }
+		public JList ([JavaType ("Ljava/util/Collection;")] IEnumerable<object?> items) { Items.AddRange (items); }
 		public int size () => Items.Count;
 		public object? get (int index) => Items [index];
 		public bool add (object? o) { Items.Add (o); return true; }
