@@ -29,6 +29,7 @@ namespace StandIn
 		public JClass JClass;
 		public JObject () { JClass = JavaVM.ClassOfType (GetType ()); }
 		internal WeakReference? Peer;
+		internal object? ManagedPeer; // a managed class's peer lives as long as its Java object
 		public virtual bool equals (object? o) => ReferenceEquals (this, o);
 		public virtual int hashCode () => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode (this);
 		public virtual string toString () => JClass.Name.Replace ('/', '.');
@@ -142,7 +143,13 @@ namespace StandIn
 		}
 
 		public static object? PeerOf (object? o) => (o as JObject)?.Peer?.Target;
-		public static void SetPeer (object? o, object? peer) { if (o is JObject j) j.Peer = peer == null ? null : new WeakReference (peer); }
+		public static void SetPeer (object? o, object? peer)
+		{
+			if (o is not JObject j)
+				return;
+			j.Peer = peer == null ? null : new WeakReference (peer);
+			j.ManagedPeer = j.JClass.ManagedPeer == null ? null : peer;
+		}
 
 		// Classes
 

@@ -150,6 +150,7 @@ namespace Media2Exoplayer.Tests
 			{
 				Calls.Add ($"next {playbackPositionUs} {loadPositionUs} {queue.Count}");
 				Host.Peer<J.ChunkHolder> (@out).chunk = Next == null ? null : Host.Peer<J.Chunk> (Next);
+				Host.Peer<J.ChunkHolder> (@out).endOfStream = Next == null;
 			}
 			public int GetPreferredQueueSize (long playbackPositionUs, IList<MediaChunk> queue) => queue.Count + 3;
 			public void MaybeThrowError () { if (Error != null) throw Error; }
