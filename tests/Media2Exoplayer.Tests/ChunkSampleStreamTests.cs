@@ -34,7 +34,7 @@ namespace Media2Exoplayer.Tests
 			Assert.Same (source, stream.ChunkSource);
 			Assert.Equal (2, stream.PrimaryTrackType);
 			Assert.True (stream.ContinueLoading (0));
-			Assert.Equal (900, stream.GetAdjustedSeekPositionUs (1000, Host.New<SeekParameters> ("SeekParameters", "(JJ)V", new JValue (100L), new JValue (0L))));
+			Assert.Equal (900, stream.GetAdjustedSeekPositionUs (1000, SampleQueueTests.NewSeekParameters (100)));
 			((Loader.ICallback) stream).OnLoadCompleted (source.Next, 0, 0);
 			Assert.Equal (new [] { "next 0 0 0", "completed" }, source.Calls);
 			Assert.Same (stream, callback.Source);

@@ -181,13 +181,12 @@ namespace Media2Exoplayer.Tests
 		[Fact]
 		public void WebvttExtractorSniffsTheHeaderAndReadsToTheEnd ()
 		{
-			IExtractorInput Input (params byte [] b) => Host.New<IExtractorInput> ("extractor/DefaultExtractorInput", "([B)V", Host.Bytes (b));
 			var extractor = new WebvttExtractor ("en", Host.New<TimestampAdjuster> ("util/TimestampAdjuster", "(J)V", new JValue (0L)));
 			var vtt = Encoding.ASCII.GetBytes ("WEBVTT\n\n00:00.000 --> 00:01.000\nhi\n");
-			Assert.True (extractor.Sniff (Input (vtt)));
-			Assert.True (extractor.Sniff (Input ([0xEF, 0xBB, 0xBF, .. vtt])));
-			Assert.False (extractor.Sniff (Input (Encoding.ASCII.GetBytes ("NOTVTT\n"))));
-			var input = Input (vtt);
+			Assert.True (extractor.Sniff (SampleQueueTests.NewInput (vtt)));
+			Assert.True (extractor.Sniff (SampleQueueTests.NewInput ([0xEF, 0xBB, 0xBF, .. vtt])));
+			Assert.False (extractor.Sniff (SampleQueueTests.NewInput (Encoding.ASCII.GetBytes ("NOTVTT\n"))));
+			var input = SampleQueueTests.NewInput (vtt);
 			Assert.Equal (-1, extractor.Read (input, Host.New<PositionHolder> ("extractor/PositionHolder", "()V")));
 			Assert.Equal (vtt.Length, Host.Peer<J.DefaultExtractorInput> (input).getPosition ());
 			extractor.Seek (0, 0);

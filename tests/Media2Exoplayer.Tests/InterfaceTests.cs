@@ -68,7 +68,7 @@ namespace Media2Exoplayer.Tests
 			var impl = new Output ();
 			var output = Cross<ITrackOutput> (impl);
 			output.Format (SampleQueueTests.NewFormat ("video/avc"));
-			Assert.Equal (2, output.SampleData (Host.New<IExtractorInput> ("extractor/DefaultExtractorInput", "([B)V", Host.Bytes (new byte [3])), 3, true));
+			Assert.Equal (2, output.SampleData (SampleQueueTests.NewInput (new byte [3]), 3, true));
 			output.SampleData (SampleQueueTests.Bytes (1, 2), 2);
 			output.SampleMetadata (7, 1, 2, 0, null);
 			Assert.Equal (new [] { "video/avc", "input True", "data 2 2", "7 1 2 0 True" }, impl.Calls);
@@ -171,7 +171,7 @@ namespace Media2Exoplayer.Tests
 		{
 			var impl = new ChunkSource { Next = NewChunk () };
 			var source = Cross<IChunkSource> (impl);
-			Assert.Equal (900, source.GetAdjustedSeekPositionUs (1000, Host.New<SeekParameters> ("SeekParameters", "(JJ)V", new JValue (100L), new JValue (0L))));
+			Assert.Equal (900, source.GetAdjustedSeekPositionUs (1000, SampleQueueTests.NewSeekParameters (100)));
 			var holder = Host.New<ChunkHolder> ("source/chunk/ChunkHolder", "()V");
 			source.GetNextChunk (1, 2, new List<MediaChunk> (), holder);
 			Assert.Same (Host.Peer<J.Chunk> (impl.Next), Host.Peer<J.ChunkHolder> (holder).chunk);

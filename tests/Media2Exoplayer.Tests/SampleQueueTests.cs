@@ -31,6 +31,8 @@ namespace Media2Exoplayer.Tests
 			Host.New<Format> ("Format", "(Ljava/lang/String;Ljava/lang/String;I)V", Host.Str ("f"), Host.Str (mime), new JValue (bitrate));
 		internal static ParsableByteArray Bytes (params byte [] b) => Host.New<ParsableByteArray> ("util/ParsableByteArray", "([B)V", Host.Bytes (b));
 		internal static FormatHolder NewHolder () => Host.New<FormatHolder> ("FormatHolder", "()V");
+		internal static SeekParameters NewSeekParameters (long toleranceBeforeUs) => Host.New<SeekParameters> ("SeekParameters", "(JJ)V", new JValue (toleranceBeforeUs), new JValue (0L));
+		internal static IExtractorInput NewInput (params byte [] b) => Host.New<IExtractorInput> ("extractor/DefaultExtractorInput", "([B)V", Host.Bytes (b));
 		internal static DecoderInputBuffer NewBuffer () => Host.New<DecoderInputBuffer> ("decoder/DecoderInputBuffer", "(I)V", new JValue (0));
 
 		static SampleQueue Queue (TestAllocator allocator, params long [] times)
