@@ -312,6 +312,13 @@ namespace StandIn.Exoplayer
 
 		public void onLoadCanceled (ParsingLoadable loadable, long elapsedRealtimeMs, long loadDurationMs, bool released) {}
 
+		// Loader$Callback's own (erased) methods go on to the typed ones.
+		public void onLoadCompleted ([JavaType (C.Loadable)] JObject loadable, long elapsedRealtimeMs, long loadDurationMs) =>
+			onLoadCompleted ((ParsingLoadable) loadable, elapsedRealtimeMs, loadDurationMs);
+		public void onLoadCanceled ([JavaType (C.Loadable)] JObject loadable, long elapsedRealtimeMs, long loadDurationMs, bool released) {}
+		public LoadErrorAction onLoadError ([JavaType (C.Loadable)] JObject loadable, long elapsedRealtimeMs, long loadDurationMs, IOException error, int errorCount) =>
+			onLoadError ((ParsingLoadable) loadable, elapsedRealtimeMs, loadDurationMs, error, errorCount);
+
 		public LoadErrorAction onLoadError (ParsingLoadable loadable, long elapsedRealtimeMs, long loadDurationMs, IOException error, int errorCount)
 		{
 			if (masterPlaylist == null)

@@ -16,6 +16,7 @@ namespace StandIn.Exoplayer
 		public const int BUFFER_FLAG_END_OF_STREAM = 4;
 		public const int BUFFER_FLAG_DECODE_ONLY = int.MinValue;
 		internal const string Package = "androidx/media2/exoplayer/external/";
+		internal const string Loadable = "L" + Package + "upstream/Loader$Loadable;";
 	}
 
 	[JavaClass (C.Package + "Format")]

@@ -324,6 +324,15 @@ namespace StandIn.Exoplayer
 		public LoadErrorAction onLoadError (Chunk loadable, long elapsedRealtimeMs, long loadDurationMs, IOException error, int errorCount) =>
 			(bool) JavaVM.Call (chunkSource, "onChunkLoadError", loadable, true, error, C.TIME_UNSET)! ? LoadErrorAction.DONT_RETRY : LoadErrorAction.RETRY;
 
+		// Loader$Callback's own (erased) methods go on to the typed ones, virtually.
+		const string OnChunk = "(L" + C.Package + "source/chunk/Chunk;JJ";
+		public void onLoadCompleted ([JavaType (C.Loadable)] JObject loadable, long elapsedRealtimeMs, long loadDurationMs) =>
+			JavaVM.CallVirtual (this, "onLoadCompleted", OnChunk + ")V", loadable, elapsedRealtimeMs, loadDurationMs);
+		public void onLoadCanceled ([JavaType (C.Loadable)] JObject loadable, long elapsedRealtimeMs, long loadDurationMs, bool released) =>
+			JavaVM.CallVirtual (this, "onLoadCanceled", OnChunk + "Z)V", loadable, elapsedRealtimeMs, loadDurationMs, released);
+		public LoadErrorAction onLoadError ([JavaType (C.Loadable)] JObject loadable, long elapsedRealtimeMs, long loadDurationMs, IOException error, int errorCount) =>
+			(LoadErrorAction) JavaVM.CallVirtual (this, "onLoadError", OnChunk + "Ljava/io/IOException;I)L" + C.Package + "upstream/Loader$LoadErrorAction;", loadable, elapsedRealtimeMs, loadDurationMs, error, errorCount)!;
+
 		public bool isReady () => loadingFinished || primarySampleQueue.hasNextSample ();
 
 		public int readData (FormatHolder formatHolder, DecoderInputBuffer buffer, bool formatRequired) =>

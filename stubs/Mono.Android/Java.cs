@@ -118,8 +118,8 @@ namespace Java.Lang
 		public override string Message => handle == IntPtr.Zero ? base.Message : (string?) Peer.Call (this, "getMessage", "()Ljava/lang/String;") ?? "";
 
 		/// <summary>A Java throwable leaving a JNI call, as the managed class bound to its Java class.</summary>
-		internal static Exception FromJava (JavaException e) =>
-			(Exception) Object.GetObject (JavaVM.NewRef (e.Throwable), JniHandleOwnership.TransferLocalRef, typeof (Throwable))!;
+		internal static Throwable FromJava (JavaException e) =>
+			(Throwable) Object.GetObject (JavaVM.NewRef (e.Throwable), JniHandleOwnership.TransferLocalRef, typeof (Throwable))!;
 
 		protected unsafe void Create (string sig, string? message)
 		{

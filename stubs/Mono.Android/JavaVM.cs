@@ -430,6 +430,10 @@ namespace StandIn
 			throw Throw (new NoSuchMethodError (ClassOf (self).Name + "." + name));
 		}
 
+		/// <summary>A Java-side virtual call of the method of that name and signature.</summary>
+		public static object? CallVirtual (object self, string name, string sig, params object? [] args) =>
+			(ClassOf (self).Find (name, sig) ?? throw Throw (new NoSuchMethodError (name + sig))).Body (self, args);
+
 		static bool Fits (JMethod m, object? [] args)
 		{
 			var d = ParamDescs (m.Sig);

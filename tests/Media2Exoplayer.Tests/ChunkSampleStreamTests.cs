@@ -11,7 +11,7 @@ namespace Media2Exoplayer.Tests
 	public class ChunkSampleStreamTests
 	{
 		/// <summary>The host's part: Java makes the stream (of a managed subclass's class too) over the source, callback and allocator.</summary>
-		static T NewStream<T> (InterfaceTests.ChunkSource source, InterfaceTests.LoaderCallback callback) where T : ChunkSampleStream
+		internal static T NewStream<T> (InterfaceTests.ChunkSource source, InterfaceTests.LoaderCallback callback) where T : ChunkSampleStream
 		{
 			object? Peer (IJavaObject o) => StandIn.JavaVM.Deref (o.Handle);
 			var stream = StandIn.JavaVM.NewInstance (StandIn.JavaVM.ClassForManaged (typeof (T)),

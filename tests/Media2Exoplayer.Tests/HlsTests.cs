@@ -4,6 +4,7 @@ using System.Text;
 using Android.Runtime;
 using Androidx.Media2.Exoplayer.External.Extractor;
 using Androidx.Media2.Exoplayer.External.Offline;
+using Androidx.Media2.Exoplayer.External.Source.Chunk;
 using Androidx.Media2.Exoplayer.External.Source.Hls;
 using Androidx.Media2.Exoplayer.External.Source.Hls.Playlist;
 using Androidx.Media2.Exoplayer.External.Upstream;
@@ -123,6 +124,22 @@ namespace Media2Exoplayer.Tests
 			tracker.Stop ();
 			Assert.Null (tracker.GetPlaylistSnapshot (low, true));
 			Assert.Throws<InvalidCastException> (() => callback.OnLoadCompleted (tracker, 0, 0));
+		}
+
+		[Fact]
+		public void LoaderCallbackInvokerReachesTheJavaSideTrackerAndStream ()
+		{
+			var tracker = Host.New<DefaultHlsPlaylistTracker> ("source/hls/playlist/DefaultHlsPlaylistTracker", "()V");
+			var callback = InterfaceTests.Cross<Loader.ICallback> (tracker);
+			var parser = new DefaultHlsPlaylistParserFactory ().CreatePlaylistParser ()!;
+			callback.OnLoadCompleted (Load ("low.m3u8", Media, parser), 0, 0);
+			Assert.Equal (5, tracker.GetPlaylistSnapshot (Android.Net.Uri.Parse ("low.m3u8"), true)!.MediaSequence);
+			Assert.NotNull (callback.OnLoadError (Load ("low.m3u8", Media, parser), 0, 0, new Java.IO.IOException ("gone"), 1));
+			var source = new InterfaceTests.ChunkSource ();
+			var stream = InterfaceTests.Cross<Loader.ICallback> (ChunkSampleStreamTests.NewStream<ChunkSampleStream> (source, new InterfaceTests.LoaderCallback ()));
+			stream.OnLoadCompleted (InterfaceTests.NewChunk (), 0, 0);
+			Assert.NotNull (stream.OnLoadError (InterfaceTests.NewChunk (), 0, 0, new Java.IO.IOException ("lost"), 1));
+			Assert.Equal (new [] { "completed", "error lost " + J.C.TIME_UNSET }, source.Calls);
 		}
 
 		[Fact]

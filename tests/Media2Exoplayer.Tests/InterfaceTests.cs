@@ -349,10 +349,12 @@ namespace Media2Exoplayer.Tests
 		}
 
 		[Fact]
-		public void InvokerRejectsAJavaObjectOfAnotherType ()
+		public void InvokerRejectsAJavaObjectOfAnotherTypeAndMissingNamesThrowJavaErrors ()
 		{
 			var format = SampleQueueTests.NewFormat ("a");
 			Assert.Throws<InvalidCastException> (() => new Java.Lang.Object (format.Handle, JniHandleOwnership.DoNotTransfer).JavaCast<ISeekMap> ());
+			Assert.Throws<Java.Lang.Throwable> (() => JNIEnv.FindClass ("no/Such"));
+			Assert.Throws<Java.Lang.Throwable> (() => JNIEnv.GetMethodID (JNIEnv.FindClass (Host.Package + "Format"), "noSuch", "()V"));
 		}
 	}
 }
