@@ -411,10 +411,7 @@ namespace StandIn
 				return m.Body (null, args);
 			if (self == null)
 				throw Throw (new RuntimeException ("java.lang.NullPointerException: " + m.Name));
-			var target = (nonvirtual ?? ClassOf (self)).Find (m.Name, m.Sig);
-			if (target == null)
-				throw Throw (new NoSuchMethodError (m.Name + m.Sig));
-			return target.Body (self, args);
+			return CallOn (nonvirtual ?? ClassOf (self), self, m.Name, m.Sig, args);
 		}
 
 		/// <summary>A Java-side call: the method of that name and arity on the object's class.</summary>
@@ -431,8 +428,10 @@ namespace StandIn
 		}
 
 		/// <summary>A Java-side virtual call of the method of that name and signature.</summary>
-		public static object? CallVirtual (object self, string name, string sig, params object? [] args) =>
-			(ClassOf (self).Find (name, sig) ?? throw Throw (new NoSuchMethodError (name + sig))).Body (self, args);
+		public static object? CallVirtual (object self, string name, string sig, params object? [] args) => CallOn (ClassOf (self), self, name, sig, args);
+
+		static object? CallOn (JClass c, object self, string name, string sig, object? [] args) =>
+			(c.Find (name, sig) ?? throw Throw (new NoSuchMethodError (name + sig))).Body (self, args);
 
 		static bool Fits (JMethod m, object? [] args)
 		{
