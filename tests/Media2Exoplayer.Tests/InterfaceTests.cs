@@ -20,7 +20,7 @@ using J = StandIn.Exoplayer;
 
 namespace Media2Exoplayer.Tests
 {
-	/// <summary>Interface jobs: a managed implementation, wrapped anew and cast, answers through its Invoker and n_ handler.</summary>
+	/// <summary>Interfaces in both directions: a managed implementation, wrapped anew and cast, answers through its Invoker and n_ handler.</summary>
 	public class InterfaceTests
 	{
 		internal static T Cross<T> (Java.Lang.Object impl) where T : class, IJavaObject
